@@ -11,7 +11,7 @@ namespace Log
         private static readonly ILog log = LogManager.GetLogger("AppLog");
         private static volatile Log instance;
 
-        private static Object obj = new Object();
+        private static Object syncRoot = new Object();
 
         private Log()
         {
@@ -22,7 +22,7 @@ namespace Log
         {
             if (instance == null)
             {
-                lock (obj)
+                lock (syncRoot)
                 {
                     if (instance == null)
                     {
